@@ -5,5 +5,9 @@ namespace AppFollower {
     /// Interaction logic for App.xaml
     /// </summary>
     public partial class App : Application {
+        protected override void OnStartup(StartupEventArgs e) {
+            SkinSettingsAccess.ReadSettings();
+            base.OnStartup(e);
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace AppFollower {
 		/// </summary>
 		public static void ReadSettings() {
 			var resourceFilePath = "SkinSettings.resources";
-			using (var reader = new System.Resources.ResourceReader(resourceFilePath)) {
+			using (var reader = new ResourceReader(resourceFilePath)) {
 				foreach (DictionaryEntry entry in reader) {
 						ResourceMap.Add(entry.Key.ToString(), entry.Value.ToString());
 				}
